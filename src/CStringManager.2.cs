@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using UnityEngine;
+using FenvirioCommon;
+using DataSerializer;
+using Fenvirio.FenvirioSDK;
+
+public partial class CStringManager : CSingleton<CStringManager>
+{
+    Dictionary<int, _stStringValue> MemStrings;
+
+    public Dictionary<int, _stStringValue>[] MemStringSave;
+
+    public static Common.eStringType MemStringType;
+
+    public void SelectLanguage(Common.eStringType Type_)
+    {
+        // Set before Init, because Init picks the table and loader from this value.
+        MemStringType = Type_;
+
+        Init();
+        // Saves the choice as the enum's integer so it can be restored later.
+        PlayerPrefs.SetInt("Language", (int)Type_);
+        // Gives the SDK this language only if its name matches a GameLanguage value from 0 to 12;
+        // each non-matching value sets English first, so any unmatched language ends up as
+        // English.
+        for (int i = 0; i <= 12; i++)
+        {
+            if (MemStringType.ToString() == ((FenvirioCommon.GameLanguage)i).ToString())
+            {
+                Core.setLanguage(MemStringType.ToString());
+                break;
+            }
+            else
+            {
+                Core.setLanguage(FenvirioCommon.GameLanguage.en.ToString());
+            }
+        }
+        // The floating menu is hidden and requested again after the SDK language changes.
+        InGameSP.hideFloatingMenu();
+        InGameSP.requestFloatingMenuInfo();
+    }
+
+    public Common.eStringType GetLanguageSet()
+    {
+        return MemStringType;
+    }
+
+    public void Init()
+    {
+        // Each language's table is cached at its enum value, so it is loaded only the first time
+        // and reused on later selections.
+        if (MemStringSave[(int)MemStringType] == null)
+        {
+            switch (MemStringType)
+            {
+                case Common.eStringType.ko:
+                    StringSettingKo();
+                    break;
+                case Common.eStringType.en:
+                    StringSettingEn();
+                    break;
+                case Common.eStringType.fr:
+                    StringSettingFr();
+                    break;
+                case Common.eStringType.de:
+                    StringSettingDe();
+                    break;
+                case Common.eStringType.es:
+                    StringSettingEs();
+                    break;
+                case Common.eStringType.pt:
+                    StringSettingPt();
+                    break;
+                case Common.eStringType.it:
+                    StringSettingIt();
+                    break;
+                case Common.eStringType.ja:
+                    StringSettingJa();
+                    break;
+                case Common.eStringType.In:
+                    StringSettingIn();
+                    break;
+                case Common.eStringType.Th:
+                    StringSettingTh();
+                    break;
+                case Common.eStringType.VN:
+                    StringSettingVN();
+                    break;
+            }
+        }
+        else
+        {
+            var Enumerator = MemStringSave[(int)MemStringType].GetEnumerator();
+            while (Enumerator.MoveNext())
+            {
+                // A stored literal "null" means no text: it becomes an empty string but keeps its
+                // font size.
+                if (string.Equals(Enumerator.Current.Value.String, "null"))
+                {
+                    MemStrings[Enumerator.Current.Key] = new _stStringValue(string.Empty, Enumerator.Current.Value.FontSize);
+                }
+                else
+                {
+                    MemStrings[Enumerator.Current.Key] = Enumerator.Current.Value;
+                }
+            }
+        }
+
+        // Open scenes and windows are refreshed only after MemStrings holds the new texts.
+        if (CFrameManager.GetInst.GetNowScene() != null)
+            CFrameManager.GetInst.GetNowScene().LanguageSetting();
+
+        INGUIWinMgr.GetInst.LanguageChange();
+
+    }
+
+
+    public string GetLsmString(int index)
+    {
+        return MemStrings[index].String;
+    }
+    public string GetString(int index)
+    {
+        // Max means no language is chosen yet, so the number is shown in place of the text.
+        if (MemStringType == Common.eStringType.Max)
+            return "번호 = " + index.ToString();
+
+        // Indexes at or past the count return empty text.
+        if (index >= MemStrings.Count)
+            return string.Empty;
+
+        return MemStrings[index].String;
+    }
+
+    public string GetString(int index, Common.eStringType type_)
+    {
+        if (MemStringType == Common.eStringType.Max)
+            return "번호 = " + index.ToString();
+
+        // The bound is checked against the current language's count, not the requested language's
+        // table.
+        if (index >= MemStrings.Count)
+            return string.Empty;
+
+        return MemStringSave[(int)type_][index].String;
+    }
+
+    public int GetStringSize(int index)
+    {
+        if (index >= MemStrings.Count)
+            return 0;
+
+        return MemStrings[index].FontSize;
+    }
+    public int GetStringSize(int index, Common.eStarType type_)
+    {
+        if (index >= MemStrings.Count)
+            return 0;
+
+        return MemStringSave[(int)type_][index].FontSize;
+    }
+}
