@@ -1,17 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 using FenvirioCommon;
-using DataSerializer;
 using Fenvirio.FenvirioSDK;
 
 public partial class CStringManager : CSingleton<CStringManager>
 {
-    Dictionary<int, _stStringValue> MemStrings;
-
-    public Dictionary<int, _stStringValue>[] MemStringSave;
-
-    public static Common.eStringType MemStringType;
-
     public void SelectLanguage(Common.eStringType Type_)
     {
         // Set before Init, because Init picks the table and loader from this value.
@@ -88,7 +81,6 @@ public partial class CStringManager : CSingleton<CStringManager>
                     break;
             }
         }
-        else
         {
             var Enumerator = MemStringSave[(int)MemStringType].GetEnumerator();
             while (Enumerator.MoveNext())
@@ -112,6 +104,32 @@ public partial class CStringManager : CSingleton<CStringManager>
 
         INGUIWinMgr.GetInst.LanguageChange();
 
+    }
+
+    void StringSettingKo() { StringSetting(Common.eStringType.ko); }
+    void StringSettingEn() { StringSetting(Common.eStringType.en); }
+    void StringSettingFr() { StringSetting(Common.eStringType.fr); }
+    void StringSettingDe() { StringSetting(Common.eStringType.de); }
+    void StringSettingEs() { StringSetting(Common.eStringType.es); }
+    void StringSettingPt() { StringSetting(Common.eStringType.pt); }
+    void StringSettingIt() { StringSetting(Common.eStringType.it); }
+    void StringSettingJa() { StringSetting(Common.eStringType.ja); }
+    void StringSettingIn() { StringSetting(Common.eStringType.In); }
+    void StringSettingTh() { StringSetting(Common.eStringType.Th); }
+    void StringSettingVN() { StringSetting(Common.eStringType.VN); }
+
+    // Loads Resources/<language>: one line a string, its line number is its index, font size and
+    // text parted by a tab. Init copies the cached table into MemStrings.
+    void StringSetting(Common.eStringType Type_)
+    {
+        var Table = new Dictionary<int, _stStringValue>();
+        string[] Lines = Resources.Load<TextAsset>(Type_.ToString()).text.Replace("\r", "").TrimEnd('\n').Split('\n');
+        for (int i = 0; i < Lines.Length; i++)
+        {
+            string[] Fields = Lines[i].Split('\t');
+            Table[i] = new _stStringValue(Fields[1], int.Parse(Fields[0]));
+        }
+        MemStringSave[(int)Type_] = Table;
     }
 
 
@@ -152,7 +170,7 @@ public partial class CStringManager : CSingleton<CStringManager>
 
         return MemStrings[index].FontSize;
     }
-    public int GetStringSize(int index, Common.eStarType type_)
+    public int GetStringSize(int index, Common.eStringType type_)
     {
         if (index >= MemStrings.Count)
             return 0;

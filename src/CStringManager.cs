@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Common;
-using GameMsg;
-using Protocol;
-using ProtoDataManager;
 
 public partial class CStringManager : CSingleton<CStringManager> {
 
 	/// <summary>
 	/// Static, so every instance shares the kind of text currently in use.
 	/// </summary>
-	public static eStringType MemStringType = eStringType.GAME;
+	public static eStringType MemStringType = eStringType.Max;
 
 	Dictionary<int, _stStringValue> MemStrings = new Dictionary<int, _stStringValue>();
 	/// <summary>
