@@ -89,6 +89,8 @@ public class CStringManagerTests
 
 		Assert.Equal(string.Empty, Manager.GetString(2));
 		Assert.Equal(0, Manager.GetStringSize(2));
+		Assert.Equal(string.Empty, Manager.GetString(2, eStringType.VN));
+		Assert.Equal(0, Manager.GetStringSize(2, eStringType.VN));
 	}
 
 	[Fact]
@@ -97,6 +99,7 @@ public class CStringManagerTests
 		CStringManager.MemStringType = eStringType.Max;
 
 		Assert.Equal("번호 = 5", Manager.GetString(5));
+		Assert.Equal("번호 = 5", Manager.GetString(5, eStringType.ko));
 	}
 
 	[Fact]
