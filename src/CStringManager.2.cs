@@ -155,9 +155,8 @@ public partial class CStringManager : CSingleton<CStringManager>
         if (MemStringType == Common.eStringType.Max)
             return "번호 = " + index.ToString();
 
-        // The bound is checked against the current language's count, not the requested language's
-        // table.
-        if (index >= MemStrings.Count)
+        // The bound is checked against the requested language's table; one not loaded yet has none.
+        if (MemStringSave[(int)type_] == null || index >= MemStringSave[(int)type_].Count)
             return string.Empty;
 
         return MemStringSave[(int)type_][index].String;
@@ -172,7 +171,7 @@ public partial class CStringManager : CSingleton<CStringManager>
     }
     public int GetStringSize(int index, Common.eStringType type_)
     {
-        if (index >= MemStrings.Count)
+        if (MemStringSave[(int)type_] == null || index >= MemStringSave[(int)type_].Count)
             return 0;
 
         return MemStringSave[(int)type_][index].FontSize;

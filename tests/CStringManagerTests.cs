@@ -91,6 +91,9 @@ public class CStringManagerTests
 		Assert.Equal(0, Manager.GetStringSize(2));
 		Assert.Equal(string.Empty, Manager.GetString(2, eStringType.VN));
 		Assert.Equal(0, Manager.GetStringSize(2, eStringType.VN));
+		// No test selects In, so its table is not loaded.
+		Assert.Equal(string.Empty, Manager.GetString(0, eStringType.In));
+		Assert.Equal(0, Manager.GetStringSize(0, eStringType.In));
 	}
 
 	[Fact]
