@@ -13,5 +13,5 @@ public partial class CStringManager : CSingleton<CStringManager> {
 	/// <summary>
 	/// Array elements start null; each of the 11 slots needs its own dictionary before use.
 	/// </summary>
-	public Dictionary<int, _stStringValue>[] MemStringSave = new Dictionary<int, _stStringValue>[11];
+	public Dictionary<int, _stStringValue>[] MemStringSave = new Dictionary<int, _stStringValue>[(int)eStringType.Max];
 }
