@@ -81,20 +81,19 @@ public partial class CStringManager : CSingleton<CStringManager>
                     break;
             }
         }
+
+        var Enumerator = MemStringSave[(int)MemStringType].GetEnumerator();
+        while (Enumerator.MoveNext())
         {
-            var Enumerator = MemStringSave[(int)MemStringType].GetEnumerator();
-            while (Enumerator.MoveNext())
+            // A stored literal "null" means no text: it becomes an empty string but keeps its
+            // font size.
+            if (string.Equals(Enumerator.Current.Value.String, "null"))
             {
-                // A stored literal "null" means no text: it becomes an empty string but keeps its
-                // font size.
-                if (string.Equals(Enumerator.Current.Value.String, "null"))
-                {
-                    MemStrings[Enumerator.Current.Key] = new _stStringValue(string.Empty, Enumerator.Current.Value.FontSize);
-                }
-                else
-                {
-                    MemStrings[Enumerator.Current.Key] = Enumerator.Current.Value;
-                }
+                MemStrings[Enumerator.Current.Key] = new _stStringValue(string.Empty, Enumerator.Current.Value.FontSize);
+            }
+            else
+            {
+                MemStrings[Enumerator.Current.Key] = Enumerator.Current.Value;
             }
         }
 
